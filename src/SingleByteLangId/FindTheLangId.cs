@@ -84,7 +84,7 @@ namespace FindLang
                 lang = lang.Trim().ToLower();
                 System.Console.WriteLine("Current Culture Name:" + lang);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 //eat this exception
             }
